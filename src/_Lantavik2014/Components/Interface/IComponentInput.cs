@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+using Model;
+
+namespace Components
+{
+    interface IComponentInput
+    {
+        void Initialize(ItemMaster itm);
+
+        string ItemID();
+
+        bool InputCheck();
+    }
+}
