@@ -73,6 +73,6 @@ namespace Components
 
         private System.Windows.Forms.Label labelTitle;
         private System.Windows.Forms.Label labelRemark;
-        private Component_TextBox textBox;
+        protected Component_TextBox textBox;
     }
 }

@@ -44,7 +44,7 @@ namespace Components
             labelTitle.Text = itm.ItemName + ((itm.IsMust) ? "*" : "");
             this.item = itm;
 
-            if (listKind == BookManager.ChoiceListWithCode.classList) choiceList = mgr.classList;
+            if (listKind == BookManager.ChoiceListWithCode.Class) choiceList = mgr.classList;
             else choiceList = mgr.fieldList;
 
             this.SetChoiceList();
@@ -178,7 +178,7 @@ namespace Components
 
         private void SetChoiceList()
         {
-            if (this.listKind == BookManager.ChoiceListWithCode.classList)this.controls = new RadioButton[choiceList.Count()];
+            if (this.listKind == BookManager.ChoiceListWithCode.Class)this.controls = new RadioButton[choiceList.Count()];
             else this.controls = new CheckBox[choiceList.Count()];
 
             this.SuspendLayout();
@@ -195,7 +195,7 @@ namespace Components
             {
                 //リストの型によって動的に当てはめる型を変えている
 
-                if (this.listKind == BookManager.ChoiceListWithCode.classList) controls[i] = new RadioButton();
+                if (this.listKind == BookManager.ChoiceListWithCode.Class) controls[i] = new RadioButton();
                 else
                 {
                     controls[i] = new CheckBox();
@@ -221,7 +221,7 @@ namespace Components
 
                 controls[i].Location = new System.Drawing.Point(move, y);
                 //ラジオボタン・チェックボタンの選択イベントに、その他のドロップダウンか具体的に記入するためのテキストボックスの活性不活性を操作するイベントを設定
-                if (this.listKind == BookManager.ChoiceListWithCode.classList) ((RadioButton)controls[i]).CheckedChanged += RadioButton_Checked;
+                if (this.listKind == BookManager.ChoiceListWithCode.Class) ((RadioButton)controls[i]).CheckedChanged += RadioButton_Checked;
                 else ((CheckBox)controls[i]).CheckedChanged += CheckBox_CheckedChanged;
             }
 
