@@ -103,7 +103,7 @@ namespace FileAccess
                             s1.submit = CsvGet(fields[19]) == "" ? 0 : int.Parse(CsvGet(fields[19]));
                             s1.notSubmitReason = CsvGet(fields[20]);
                             s1.admit = CsvGet(fields[21]) == "" ? 0 : int.Parse(CsvGet(fields[21]));
-                            s1.isPublish = (CsvGet(fields[22]) == "TRUE" ? 1 : 0) == 1;
+                            s1.isPublish = (CsvGet(fields[22]).ToUpper() == "TRUE" ? 1 : 0) == 1;
                             s1.url = SplitDelta(CsvGet(fields[23]));
                             s1.createYear = CsvGet(fields[24]) == "" ? 0 : int.Parse(CsvGet(fields[24]));
                             s1.createMonth = CsvGet(fields[25]) == "" ? 0 : int.Parse(CsvGet(fields[25]));
