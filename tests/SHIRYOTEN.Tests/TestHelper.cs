@@ -26,6 +26,13 @@ namespace SHIRYOTEN.Tests
         protected readonly string WorkDir = Path.Combine(Path.GetTempPath(), "shiryoten-tests", Guid.NewGuid().ToString("N"));
         private readonly List<Control> opened = new List<Control>();
 
+        // monoのメッセージボックスはフォームなので、タイマーで見つけて答える（期待していないものはキャンセルして記録する）
+        private static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+        private readonly Timer messageTimer = new Timer { Interval = 50 };
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+        private List<string> messages = new List<string>();
+        private DialogResult? answer;
+
         protected TestBase()
         {
             // 日付の文字列化は現在のカルチャに従う
@@ -33,15 +40,26 @@ namespace SHIRYOTEN.Tests
             Directory.CreateDirectory(WorkDir);
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsPath));
             WriteSettings("");
+            messageTimer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == MessageBoxForm && answered.Add(f)).ToList())
+                {
+                    messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.DialogResult = answer ?? DialogResult.Cancel;
+                }
+            };
+            messageTimer.Start();
         }
 
         public void Dispose()
         {
+            messageTimer.Dispose();
             foreach (var c in opened)
                 c.Dispose();
             foreach (var f in Directory.GetFiles(WorkDir))
                 File.SetAttributes(f, FileAttributes.Normal);
             Directory.Delete(WorkDir, true);
+            Assert.True(messages.Count == 0, "思わぬメッセージ: " + string.Join(" / ", messages));
         }
 
         protected static void WriteSettings(string path)
@@ -121,28 +139,20 @@ namespace SHIRYOTEN.Tests
 
         /// <summary>
         /// 処理中に出たメッセージボックスに答え、その本文を返す
-        /// （monoのメッセージボックスはフォームなので、タイマーで見つけて閉じる）
         /// </summary>
-        protected static List<string> AnswerMessages(DialogResult answer, Action action)
+        protected List<string> AnswerMessages(DialogResult answer, Action action)
         {
-            var texts = new List<string>();
-            var type = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
-            var text = type.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            var answered = new HashSet<Form>();
-            using (var timer = new Timer { Interval = 50 })
+            this.answer = answer;
+            try
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == type && answered.Add(f)).ToList())
-                    {
-                        texts.Add((string)text.GetValue(f));
-                        f.DialogResult = answer;
-                    }
-                };
-                timer.Start();
                 action();
+                return messages;
             }
-            return texts;
+            finally
+            {
+                messages = new List<string>();
+                this.answer = null;
+            }
         }
 
         protected static SheetBasic FilledBasic()
