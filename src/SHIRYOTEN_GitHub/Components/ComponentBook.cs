@@ -52,7 +52,6 @@ namespace Components
             page.AutoScroll = true;
             page.Controls.Add((Control)component);
             tabSheets.TabPages.Add(page);
-            tabSheets.SelectedTab = page;
         }
 
         /// <summary>
@@ -121,6 +120,7 @@ namespace Components
             ISheetFormat sheet = mgr.book.sheets.Last();
             sheet.sheetBasic = (SheetBasic)basic.Clone();
             this.AddSheetTab(sheet);
+            tabSheets.SelectedIndex = tabSheets.TabCount - 1;
         }
 
         /// <summary>
