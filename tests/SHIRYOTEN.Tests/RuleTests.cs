@@ -173,6 +173,21 @@ namespace SHIRYOTEN.Tests
         }
 
         [Fact]
+        public void Open_ReadsASheetWithFieldsButNoClass()
+        {
+            var path = Path.Combine(WorkDir, "種別なし.srtn");
+            var sheet1 = FilledSheet1(1);
+            sheet1.document_class = new Dictionary<string, string>();
+            var sheet2 = FilledSheet2(1);
+            sheet2.businesClass = new Dictionary<string, string>();
+            new CSVManager().CreateFile(path, ManagerWith(1, sheet1).book, ManagerWith(2, sheet2).book);
+            WriteSettings(path);
+
+            Assert.Equivalent(new[] { sheet1 }, new CSVManager().LoadTempInfo(1), true);
+            Assert.Equivalent(new[] { sheet2 }, new CSVManager().LoadTempInfo(2), true);
+        }
+
+        [Fact]
         public void CreateSendData_WritesTheCodesOfFormat1()
         {
             var path = Path.Combine(WorkDir, "送信1.xls");

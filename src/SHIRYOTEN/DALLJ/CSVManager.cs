@@ -113,16 +113,21 @@ namespace FileAccess
                             s1.remarks = CsvGet(SplitDelta(fields[29]));
                             sheetB.naisen = CsvGet(fields[30]);
                             s1.document_class = new Dictionary<string, string>();
-                            s1.document_class.Add(CsvGet(fields[32]), CsvGet(fields[33]));
-                            s1.document_class_other = CsvGet(fields[34]);
+                            //文書区分個数が0のときは文書区分配列がない
+                            int class_i = CsvGet(fields[31]) == "0" ? 32 : 34;
+                            if (class_i == 34)
+                            {
+                                s1.document_class.Add(CsvGet(fields[32]), CsvGet(fields[33]));
+                            }
+                            s1.document_class_other = CsvGet(fields[class_i]);
 
 
                             //文書分野追加個数
-                            int start_i = 36;   int end_i = 37;
+                            int start_i = class_i + 2;   int end_i = class_i + 3;
                             s1.document_field = new Dictionary<string, string>();
-                            if (CsvGet(fields[35]) != "")
+                            if (CsvGet(fields[class_i + 1]) != "")
                             {
-                                for (int field_count = 1; field_count <= int.Parse(CsvGet(fields[35])); field_count++)
+                                for (int field_count = 1; field_count <= int.Parse(CsvGet(fields[class_i + 1])); field_count++)
                                 {
                                     s1.document_field.Add(CsvGet(fields[start_i]), CsvGet(fields[end_i]));
                                     start_i += 2;
@@ -201,15 +206,20 @@ namespace FileAccess
                                 s2.remarks = CsvGet(SplitDelta(fields[24]));
                                 sheetB.naisen = CsvGet(fields[25]);
                                 s2.businesClass = new Dictionary<string, string>();
-                                s2.businesClass.Add(CsvGet(fields[27]), CsvGet(fields[28]));
-                                s2.businessClassOther = fields[29];
+                                //事業区分個数が0のときは事業区分配列がない
+                                int class_i = CsvGet(fields[26]) == "0" ? 27 : 29;
+                                if (class_i == 29)
+                                {
+                                    s2.businesClass.Add(CsvGet(fields[27]), CsvGet(fields[28]));
+                                }
+                                s2.businessClassOther = fields[class_i];
 
                                 //追加個数
-                                int start_i = 31;   int end_i = 32;
+                                int start_i = class_i + 2;   int end_i = class_i + 3;
                                 s2.businessField = new Dictionary<string, string>();
-                                if (CsvGet(fields[30]) != "")
+                                if (CsvGet(fields[class_i + 1]) != "")
                                 {
-                                    for (int field_count = 1; field_count <= int.Parse(CsvGet(fields[30])); field_count++)
+                                    for (int field_count = 1; field_count <= int.Parse(CsvGet(fields[class_i + 1])); field_count++)
                                     {
                                         s2.businessField.Add(CsvGet(fields[start_i]), CsvGet(fields[end_i]));
                                         start_i += 2;
