@@ -81,6 +81,14 @@ namespace SHIRYOTEN.Tests
             var book = ShowBook(ManagerWith(1, FilledSheet1(1)));
 
             Assert.Equivalent(FilledSheet1(1), book.GetBook().sheets.Single(), true);
+
+            // 消した入力と、「なし」から「あり」に戻して外れた承諾は、前の値を残さない
+            OnShownSheet<Component_InputTextBoxWithUnit>(book, "inputPage").Text = "";
+            OnShownSheet<Component_InputTextBoxWithUnit>(book, "inputAmount").Text = "";
+            OnShownSheet<Component_InputRadioButton>(book, "inputRadioButtonDocExist").radioBtn2().Checked = true;
+            OnShownSheet<Component_InputRadioButton>(book, "inputRadioButtonDocExist").radioBtn1().Checked = true;
+            var sheet = (SheetFormat1)book.GetBook().sheets.Single();
+            Assert.Equal(new int?[] { null, null, 0 }, new[] { sheet.page_number, sheet.amount, sheet.admit });
         }
 
         [Fact]

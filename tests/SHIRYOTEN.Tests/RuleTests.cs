@@ -65,6 +65,8 @@ namespace SHIRYOTEN.Tests
                     "連絡先ﾒｰﾙｱﾄﾞﾚｽは、abcd@sample.exampleのようなメールアドレス形式で入力してください。" },
                 new object[] { 1, "choiceField", act(b => OnShownSheet<Component_ChoicePanel>(b, "choiceField").OtherText = ""),
                     "その他の場合は詳細を入力してください。" },
+                new object[] { 1, "inputDate", act(b => Field<TextBox>(OnShownSheet<Component_DateFromTo>(b, "inputDate").DateFrom(), "textBoxMonth").Text = "13"),
+                    "制作時期の開始日付について、値に誤りがあります。正しい日付を入力してください。" },
                 new object[] { 2, "inputWhen", act(b => OnShownSheet<Component_DateFromTo>(b, "inputWhen").DateTo().Date = null),
                     "実施日の終了日付について、年月日を全て入力してください。" },
                 new object[] { 2, "inputWhen", act(b => OnShownSheet<Component_DateFromTo>(b, "inputWhen").DateFrom().Date = null),

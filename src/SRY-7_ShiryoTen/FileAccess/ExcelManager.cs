@@ -649,6 +649,12 @@ namespace FileAccess
             WriteParameterSheet((int)getBookData.Format_Type, wb, getBookData.sheets[0].sheetBasic.city_code);
 
 
+            //前回作成した読み取り専用のファイルは、上書きできるように読み取り専用を外す。
+            if (File.Exists(saveFile))
+            {
+                File.SetAttributes(saveFile, FileAttributes.Normal);
+            }
+
             //指定された保存先フォルダに対して成果物Excelブックを保存する。
             using (FileStream fs = new FileStream(saveFile, FileMode.Create, System.IO.FileAccess.Write))
             {

@@ -165,9 +165,13 @@ namespace Components {
             int a;
             if (!inputPage.Text.Equals(string.Empty) && int.TryParse(inputPage.Text, out a)) {
                 data.page_number = int.Parse(inputPage.Text);
+            } else {
+                data.page_number = null;
             }
             if (!inputAmount.Text.Equals(string.Empty) && int.TryParse(inputAmount.Text, out a)) {
                 data.amount = int.Parse(inputAmount.Text);
+            } else {
+                data.amount = null;
             }
             data.slogan = inputSlogan.Text;
             data.create_time = inputTime.Text;
@@ -181,6 +185,8 @@ namespace Components {
                 data.admit = 1;
             } else if (inputRadioButtonAdmit.radioBtn2().Checked){
                 data.admit = 2;
+            } else {
+                data.admit = 0;
             }
             data.isPublish = checkBoxIsPublish.Checked;
             data.url = inputUrl.Text;

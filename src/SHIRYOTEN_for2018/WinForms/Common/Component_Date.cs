@@ -174,7 +174,7 @@ namespace Components
                 || !this.textBoxDay.Text.Equals(string.Empty)))
             {
                 //入力値が日付として解釈できなかったときはDateがnullになる
-                if (this.Date == null && itemDay != null)
+                if (this.Date == null)
                 {
                     return this.itemYear.ItemNameDisplaySimpleLine() + "の" + str + "値に誤りがあります。正しい日付を入力してください。";
                 }
