@@ -207,7 +207,9 @@ namespace SHIRYOTEN.Tests
         {
             var form = ShowMainForm();
             var path = Path.Combine(WorkDir, "送信.xls");
-            var book = ManagerWith(2, FilledSheet2(1)).book;
+            var noEnd = FilledSheet2(2);
+            noEnd.whenTo = null;
+            var book = ManagerWith(2, FilledSheet2(1), noEnd).book;
 
             new ExcelManager((int)book.Format_Type).SubmitData(path, book);
             Call(form, "SaveStateAfterCreateSendData");
@@ -217,6 +219,9 @@ namespace SHIRYOTEN.Tests
             var sheet = wb.GetSheet("入力001");
             Assert.Equal("人権講演会", sheet.GetRow(11).GetCell(2).StringCellValue);
             Assert.Equal(new[] { "2025", "12", "04" }, Enumerable.Range(18, 3).Select(r => sheet.GetRow(r).GetCell(8).StringCellValue));
+            var noEndSheet = wb.GetSheet("入力002");
+            Assert.Equal(new[] { "2025", "12", "04" }, Enumerable.Range(18, 3).Select(r => noEndSheet.GetRow(r).GetCell(8).StringCellValue));
+            Assert.Equal("", noEndSheet.GetRow(18).GetCell(9).StringCellValue);
             Assert.Equal("131041", wb.GetSheet("2_パラメータ").GetRow(8).GetCell(2).StringCellValue);
             var state = ReadSettings();
             Assert.Matches(@"保存\\?/\d{14}\.srtn$", state);

@@ -603,14 +603,20 @@ namespace FileAccess
                     WriteCellData(targetSheet, "I18", sf2.businessFieldOther);
 
                     //時刻の除去、年月日の抽出
-                    WriteCellData(targetSheet, "C20", string.Format("{0:yyyy年MM月dd日}　～　{1:yyyy年MM月dd日}\n※複数実施日がある場合は、下欄に入力してください", sf2.whenFrom.Value, sf2.whenTo.Value));
+                    WriteCellData(targetSheet, "C20", string.Format("{0:yyyy年MM月dd日}　～　{1:yyyy年MM月dd日}\n※複数実施日がある場合は、下欄に入力してください", sf2.whenFrom, sf2.whenTo));
 
-                    WriteCellData(targetSheet, "I19", sf2.whenFrom.ToString().Substring(0, 4));
-                    WriteCellData(targetSheet, "I20", sf2.whenFrom.ToString().Substring(5, 2));
-                    WriteCellData(targetSheet, "I21", sf2.whenFrom.ToString().Substring(8, 2));
-                    WriteCellData(targetSheet, "J19", sf2.whenTo.ToString().Substring(0, 4));
-                    WriteCellData(targetSheet, "J20", sf2.whenTo.ToString().Substring(5, 2));
-                    WriteCellData(targetSheet, "J21", sf2.whenTo.ToString().Substring(8, 2));
+                    if (sf2.whenFrom != null)
+                    {
+                        WriteCellData(targetSheet, "I19", sf2.whenFrom.ToString().Substring(0, 4));
+                        WriteCellData(targetSheet, "I20", sf2.whenFrom.ToString().Substring(5, 2));
+                        WriteCellData(targetSheet, "I21", sf2.whenFrom.ToString().Substring(8, 2));
+                    }
+                    if (sf2.whenTo != null)
+                    {
+                        WriteCellData(targetSheet, "J19", sf2.whenTo.ToString().Substring(0, 4));
+                        WriteCellData(targetSheet, "J20", sf2.whenTo.ToString().Substring(5, 2));
+                        WriteCellData(targetSheet, "J21", sf2.whenTo.ToString().Substring(8, 2));
+                    }
                     WriteCellData(targetSheet, "C21", sf2.days);
                     WriteCellData(targetSheet, "C23", sf2.affiliates);
                     WriteCellData(targetSheet, "C25", sf2.purpose);
