@@ -513,11 +513,11 @@ public partial class MainForm : Form
     /// <param name="showMessage"></param>
     private void SaveCsv(Book book1, Book book2, string path, bool showMessage)
     {
-        CSVManager CSV_manager = new CSVManager();
+        CSVManager csvManager = new CSVManager();
 
         try
         {
-            CSV_manager.CreateFile(path, book1, book2);
+            csvManager.CreateFile(path, book1, book2);
         }
         catch (Exception ex)
         {
@@ -711,8 +711,8 @@ public partial class MainForm : Form
         FileDialog dialog;
         if (this.tabControl1.SelectedIndex == 0)
         {
-            Book books1 = componentBook1.GetBook();
-            defaultExcelFilename = "（" + books1.sheets[0].sheetBasic.prefecture_name + " " + books1.sheets[0].sheetBasic.city_name + "）" + formExpression;
+            Book book1 = componentBook1.GetBook();
+            defaultExcelFilename = "（" + book1.sheets[0].sheetBasic.prefecture_name + " " + book1.sheets[0].sheetBasic.city_name + "）" + formExpression;
         }
         else
         {
@@ -744,11 +744,11 @@ public partial class MainForm : Form
             // ファイル作成処理
             int type = (int)book.Format_Type;
 
-            ExcelManager EXCEL_manager = new ExcelManager(type);
+            ExcelManager excelManager = new ExcelManager(type);
 
             try
             {
-                saveAction.Invoke(EXCEL_manager, filePath, book);
+                saveAction.Invoke(excelManager, filePath, book);
                 MessageBox.Show(fileExpression + "ファイルの作成が完了しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }

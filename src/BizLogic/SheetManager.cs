@@ -14,8 +14,7 @@ namespace BizLogic
 		/// <param name="id"></param> 
 		public List<ISheetFormat> GetSheets(int id) 
 		{
-			List<ISheetFormat> sheets = new List<ISheetFormat>();
-			sheets = new CSVManager().LoadTempInfo(id);
+			List<ISheetFormat> sheets = new CSVManager().LoadTempInfo(id);
 			//読み込み結果を確認
 			if (sheets == null || sheets.Count == 0)
 			{

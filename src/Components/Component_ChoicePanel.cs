@@ -54,7 +54,7 @@ namespace Components
 
         private void Other_MouseWheel(object sender, MouseEventArgs e)
         {
-            ((e as HandledMouseEventArgs)).Handled = true;
+            (e as HandledMouseEventArgs).Handled = true;
         }
 
         /// <summary>

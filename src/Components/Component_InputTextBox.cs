@@ -48,8 +48,7 @@ namespace Components
         public string Title { 
             get { return labelTitle.Text; }
             set {
-                string pTxt = value.Replace("\\n", "\n");
-                labelTitle.Text = pTxt;
+                labelTitle.Text = value.Replace("\\n", "\n");
             }
         }
 
@@ -117,7 +116,7 @@ namespace Components
                 //メールチェック
                 try
                 {
-                    MailAddress address = new MailAddress(textBox.Text);
+                    new MailAddress(textBox.Text);
                 }
                 catch (System.FormatException)
                 {

@@ -14,24 +14,24 @@ namespace FileAccess
     {
         public List<ISheetFormat> LoadTempInfo(int formatId)
         {
-            Settings DM = new Settings();
+            Settings settings = new Settings();
             //設定を取得
             string path = Application.StartupPath + "\\dll\\settings.config";
-            string settings;
+            string filePath;
             if (File.Exists(path))
             {
                 XmlSerializer xSettings = new XmlSerializer(typeof(Settings));
                 using (StreamReader sr = new StreamReader(path, new System.Text.UTF8Encoding(false)))
                 {
                     //逆シリアル化して取得する。
-                    DM = (Settings)xSettings.Deserialize(sr);
+                    settings = (Settings)xSettings.Deserialize(sr);
                     sr.Close();
                 }
-                if (DM.Text == "" || !File.Exists(DM.Text))
+                if (settings.Text == "" || !File.Exists(settings.Text))
                 {
                     return null;
                 }
-                settings = DM.Text;
+                filePath = settings.Text;
             }
             else
             {
@@ -40,13 +40,13 @@ namespace FileAccess
 
             try
             {
-                List<ISheetFormat> ListA;
+                List<ISheetFormat> sheets;
 
 
                 if (formatId == 1)
                 {
                     using (TextFieldParser parser = new TextFieldParser(
-                        settings,
+                        filePath,
                         Encoding.GetEncoding(932)))
                     {
                         parser.TextFieldType = FieldType.Delimited;
@@ -58,7 +58,7 @@ namespace FileAccess
                         {
                             return null;
                         }
-                        ListA = new List<ISheetFormat>();
+                        sheets = new List<ISheetFormat>();
                         while (!parser.EndOfData)
                         {
                             ISheetFormat sheetF = new SheetFormat1();
@@ -103,7 +103,7 @@ namespace FileAccess
                             s1.submit = CsvGet(fields[19]) == "" ? 0 : int.Parse(CsvGet(fields[19]));
                             s1.notSubmitReason = CsvGet(fields[20]);
                             s1.admit = CsvGet(fields[21]) == "" ? 0 : int.Parse(CsvGet(fields[21]));
-                            s1.isPublish = (CsvGet(fields[22]).ToUpper() == "TRUE" ? 1 : 0) == 1;
+                            s1.isPublish = CsvGet(fields[22]).ToUpper() == "TRUE";
                             s1.url = SplitDelta(CsvGet(fields[23]));
                             s1.createYear = CsvGet(fields[24]) == "" ? 0 : int.Parse(CsvGet(fields[24]));
                             s1.createMonth = CsvGet(fields[25]) == "" ? 0 : int.Parse(CsvGet(fields[25]));
@@ -135,9 +135,9 @@ namespace FileAccess
                                 }
                                 s1.document_field_other = CsvGet(fields[start_i]);
                             }
-                            ListA.Add(sheetF);
+                            sheets.Add(sheetF);
                         }
-                        if (ListA.Count == 0)
+                        if (sheets.Count == 0)
                         {
                             return null;
                         }
@@ -146,7 +146,7 @@ namespace FileAccess
                 else
                 {
                     using (TextFieldParser parser = new TextFieldParser(
-                        settings,
+                        filePath,
                         Encoding.GetEncoding("shift_jis")))
                     {
                         parser.TextFieldType = FieldType.Delimited;
@@ -158,7 +158,7 @@ namespace FileAccess
                         {
                             return null;
                         }
-                        ListA = new List<ISheetFormat>();
+                        sheets = new List<ISheetFormat>();
 
                         while (!parser.EndOfData)
                         {
@@ -227,17 +227,17 @@ namespace FileAccess
                                     }
                                     s2.businessFieldOther = CsvGet(fields[start_i]);
                                 }
-                                ListA.Add(sheetF);
+                                sheets.Add(sheetF);
                             }
                         }
                     }
                 }
-                return ListA;
+                return sheets;
 
             }
             catch
             {
-                MessageBox.Show("「" + DM.Text + "」は読み込みに失敗しました。\n他のファイルを選択するか、新規作成を行ってください。", "ファイル読み込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("「" + settings.Text + "」は読み込みに失敗しました。\n他のファイルを選択するか、新規作成を行ってください。", "ファイル読み込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return null;
             }
         }

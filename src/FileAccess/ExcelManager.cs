@@ -90,7 +90,7 @@ namespace FileAccess
         /// <returns></returns>
         public List<ItemMaster> LoadItemParameter()
         {
-            List<ItemMaster> prms = new List<Model.ItemMaster>();
+            List<ItemMaster> prms = new List<ItemMaster>();
 
             //シートからパラメータを読込
             for (int startRow = 15; startRow <= 47; startRow++)
@@ -101,7 +101,7 @@ namespace FileAccess
                     break;
                 }
 
-                ItemMaster item = new Model.ItemMaster();
+                ItemMaster item = new ItemMaster();
                 item.ItemID = r.GetCell(0).ToString();
                 item.ItemName = r.GetCell(1).ToString();
                 item.CelLocation = r.GetCell(2).ToString();
@@ -197,15 +197,15 @@ namespace FileAccess
             List<Prefecture> prefList = new List<Prefecture>();
 
             //都道府県コードから全都道府県リストを作成する
-            for (int startRowPart1 = 1; startRowPart1 <= 47; startRowPart1++)
+            for (int prefectureRow = 1; prefectureRow <= 47; prefectureRow++)
             {
-                var r = _localGovernmentSheet.GetRow(startRowPart1);
+                var r = _localGovernmentSheet.GetRow(prefectureRow);
                 
-                Prefecture pList = new Prefecture();
+                Prefecture prefecture = new Prefecture();
 
                 //都道府県基本情報を設定します。
-                pList.Code = r.GetCell(0).ToString();
-                pList.Name = r.GetCell(1).ToString();
+                prefecture.Code = r.GetCell(0).ToString();
+                prefecture.Name = r.GetCell(1).ToString();
 
                 //取得開始行、終了行を決定
                 var start = int.Parse(r.GetCell(2).ToString())-1;
@@ -213,9 +213,9 @@ namespace FileAccess
 
                 //自治体リストを作成する。
                 List<LocalGovernment> localGovList = new List<LocalGovernment>();
-                for(int startRowPart2=start; startRowPart2 <= end; startRowPart2++)
+                for(int localGovRow=start; localGovRow <= end; localGovRow++)
                 {
-                    var r2 = _localGovernmentSheet.GetRow(startRowPart2);
+                    var r2 = _localGovernmentSheet.GetRow(localGovRow);
                     if (r2 == null || r2.GetCell(0) == null)
                     {
                         break;
@@ -238,8 +238,8 @@ namespace FileAccess
 
                     }
                 }
-                pList.localGovList = localGovList;
-                prefList.Add(pList);
+                prefecture.localGovList = localGovList;
+                prefList.Add(prefecture);
             }
 
             return prefList;
@@ -395,9 +395,7 @@ namespace FileAccess
 
                     if (sf2.whenFrom != null && sf2.whenTo != null)
                     {
-                        DateTime dt = DateTime.Parse(sf2.whenFrom.ToString());
-                        DateTime dt2 = DateTime.Parse(sf2.whenTo.ToString());
-                        WriteCellData(targetSheet, "C29", dt.ToLongDateString() + "　～　" + dt2.ToLongDateString());
+                        WriteCellData(targetSheet, "C29", sf2.whenFrom.Value.ToLongDateString() + "　～　" + sf2.whenTo.Value.ToLongDateString());
                     }
                     else
                     {
@@ -449,10 +447,10 @@ namespace FileAccess
         {
             var wb = _workbook;
             var inputSheet = wb.GetSheet("入力");
-            var values = "";
-            var values2 = "";
-            var values3 = "";
-            var values4 = "";
+            var classNames = "";
+            var classCodes = "";
+            var businessClassNames = "";
+            var businessClassCodes = "";
             ISheet targetSheet;
 
             //入力シートの数だけループを実行してシートを追加する
@@ -485,23 +483,23 @@ namespace FileAccess
                     //様式１
                     var sf1 = (SheetFormat1)sheet;
                     WriteCellData(targetSheet, "C12", sf1.document_name);
-                    values = "";
-                    values2 = "";
+                    classNames = "";
+                    classCodes = "";
                     foreach (var enm in sf1.document_class)
                     {
-                        values += enm.Value;
-                        values2 += enm.Key;
+                        classNames += enm.Value;
+                        classCodes += enm.Key;
                     }
-                    WriteCellData(targetSheet, "I14", values2);
-                    WriteCellData(targetSheet, "I15", values);
-                    WriteCellData(targetSheet, "J15", ToInt(values2).ToString());
+                    WriteCellData(targetSheet, "I14", classCodes);
+                    WriteCellData(targetSheet, "I15", classNames);
+                    WriteCellData(targetSheet, "J15", ToInt(classCodes).ToString());
                     WriteCellData(targetSheet, "E15", sf1.document_class_other);
                     WriteCellData(targetSheet, "I16", sf1.document_class_other);
 
                     foreach (var key in sf1.document_field.Keys)
                     {
-                        WriteCellData(targetSheet, (((char)(int.Parse(key) + 74))) + "18", "TRUE");
-                        WriteCellData(targetSheet, (((char)(int.Parse(key) + 74))) + "19", "1");
+                        WriteCellData(targetSheet, (char)(int.Parse(key) + 74) + "18", "TRUE");
+                        WriteCellData(targetSheet, (char)(int.Parse(key) + 74) + "19", "1");
                     }
                     WriteCellData(targetSheet, "D18", "　　　" + sf1.document_field_other);
                     WriteCellData(targetSheet, "I18", sf1.document_field_other);
@@ -572,18 +570,18 @@ namespace FileAccess
                     var sf2 = (SheetFormat2)sheet;
                     WriteCellData(targetSheet, "C12", sf2.businessName);
 
-                    values3 = "";
-                    values4 = "";
+                    businessClassNames = "";
+                    businessClassCodes = "";
                     foreach (var enm in sf2.businesClass)
                     {
-                        values3 += enm.Value;
-                        values4 += enm.Key;
+                        businessClassNames += enm.Value;
+                        businessClassCodes += enm.Key;
                     }
-                    WriteCellData(targetSheet, "I14", values4);
-                    WriteCellData(targetSheet, "I15", values3);
-                    WriteCellData(targetSheet, "J15", ToInt(values4).ToString());
+                    WriteCellData(targetSheet, "I14", businessClassCodes);
+                    WriteCellData(targetSheet, "I15", businessClassNames);
+                    WriteCellData(targetSheet, "J15", ToInt(businessClassCodes).ToString());
 
-                    if (values4 == "D")
+                    if (businessClassCodes == "D")
                     {
                         WriteCellData(targetSheet, "E15", sf2.businessClassOther);
                         WriteCellData(targetSheet, "I16", sf2.businessClassOther);
@@ -596,8 +594,8 @@ namespace FileAccess
 
                     foreach (var key in sf2.businessField.Keys)
                     {
-                        WriteCellData(targetSheet, (((char)(int.Parse(key) + 74))) + "18", "TRUE");
-                        WriteCellData(targetSheet, (((char)(int.Parse(key) + 74))) + "19", "1");
+                        WriteCellData(targetSheet, (char)(int.Parse(key) + 74) + "18", "TRUE");
+                        WriteCellData(targetSheet, (char)(int.Parse(key) + 74) + "19", "1");
                     }
                     WriteCellData(targetSheet, "D18", "　　　" + sf2.businessFieldOther);
                     WriteCellData(targetSheet, "I18", sf2.businessFieldOther);
