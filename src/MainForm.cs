@@ -224,6 +224,7 @@ public partial class MainForm : Form
             this.tabControl1.Width - tabRect.Right,
             tabRect.Height + 3);
         g.Dispose();
+        backBrush.Dispose();
         
     }
 

@@ -105,7 +105,12 @@ namespace Components
         /// </summary>
         public void ClearSheet()
         {
+            TabPage[] pages = tabSheets.TabPages.Cast<TabPage>().ToArray();
             tabSheets.TabPages.Clear();
+            foreach (TabPage page in pages)
+            {
+                page.Dispose();
+            }
             mgr.ClearSheets();
         }
 
@@ -132,7 +137,9 @@ namespace Components
                 return;
 
             mgr.book.sheets.Remove(CurrentSheet().Sheet());
-            tabSheets.TabPages.Remove(tabSheets.SelectedTab);
+            TabPage page = tabSheets.SelectedTab;
+            tabSheets.TabPages.Remove(page);
+            page.Dispose();
         }
     }
 }

@@ -76,7 +76,7 @@ namespace Components
             this.inputCity.Name = "inputCity";
             this.inputCity.Size = new System.Drawing.Size(377, 34);
             this.inputCity.TabIndex = 1;
-            this.inputCity.Title = "都道府県※";
+            this.inputCity.Title = "市区町村※";
             // 
             // inputPrefecture
             // 

@@ -10,6 +10,10 @@ namespace Components
             {
                 components.Dispose();
             }
+            if (disposing && (toolTip1 != null))
+            {
+                toolTip1.Dispose();
+            }
             base.Dispose(disposing);
         }
 

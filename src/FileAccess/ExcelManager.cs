@@ -41,13 +41,18 @@ namespace FileAccess
             string file_path = Application.StartupPath + "\\temp.xls";
             SaveExcelByResource(id, file_path);
 
-            //一時ファイルからブックを読み込む
-            _workbook = WorkbookFactory.Create(file_path);
-            _parameterSheet = _workbook.GetSheet(string.Format("{0}_パラメータ", id));
-            _localGovernmentSheet = _workbook.GetSheet("自治体コード");
-
-            // テンポラリファイルを削除
-            File.Delete(file_path);
+            try
+            {
+                //一時ファイルからブックを読み込む
+                _workbook = WorkbookFactory.Create(file_path);
+                _parameterSheet = _workbook.GetSheet(string.Format("{0}_パラメータ", id));
+                _localGovernmentSheet = _workbook.GetSheet("自治体コード");
+            }
+            finally
+            {
+                // テンポラリファイルを削除
+                File.Delete(file_path);
+            }
         }
         /// <summary>
         /// エクセルリソースファイルを一時ファイルへ出力する。

@@ -111,9 +111,16 @@ namespace SHIRYOTEN.Tests
             Assert.Equal(new[] { "入力001", "入力002" }, Sheets(book).TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal("人権啓発課", OnShownSheet<Component_InputTextBox>(book, "inputSection").Text);
 
+            // 削除したシートの画面と、チェックで出したエラー表示も捨てられる
+            var added = Sheets(book).SelectedTab;
+            book.InputCheck();
+            bool tipDisposed = false;
+            Field<ToolTip>(OnShownSheet<Component_DateFromTo>(book, "inputDate"), "toolTip1").Disposed += (s, e) => tipDisposed = true;
             Find<Button>(book, "btnDelete").PerformClick();
             Find<Button>(book, "btnDelete").PerformClick();
 
+            Assert.True(added.IsDisposed);
+            Assert.True(tipDisposed);
             Assert.Empty(book.GetBook().sheets);
             Assert.False(Find<Button>(book, "btnDelete").Enabled);
         }
@@ -174,9 +181,11 @@ namespace SHIRYOTEN.Tests
             new CSVManager().CreateFile(path, ManagerWith(1, FilledSheet1(1), FilledSheet1(2)).book, ManagerWith(2, FilledSheet2(1)).book);
             WriteSettings(path);
             var form = ShowMainForm();
+            var first = Sheets(Find<ComponentBook>(form, "componentBook1")).TabPages[0];
 
             AnswerMessages(DialogResult.Yes, () => Menu(form, "menuCreateNew").PerformClick());
 
+            Assert.True(first.IsDisposed);
             Assert.Equal("", ReadSettings());
             Assert.Equivalent(new[] { 1 }, Find<ComponentBook>(form, "componentBook1").GetBook().sheets.Select(s => s.sheetNumber));
             Assert.Equal("", OnShownSheet<Component_InputTextBox>(Find<ComponentBook>(form, "componentBook1"), "inputDocumentName").Text);
